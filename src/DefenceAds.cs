@@ -1,0 +1,15 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class DefenceAds : MonoBehaviour
+{
+    public virtual void OnMouseDown()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class EasyMediumHardButton : MonoBehaviour
+{
+    public AudioClip click;
+
+    public virtual void OnMouseDown()
+    {
+        // The 0.4 second delay lets the click sound start before the scene is replaced.
+        Invoke("GoLevel", 0.4f);
+        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+    }
+
+    public virtual void GoLevel()
+    {
+        Application.LoadLevel("EasyMediumHard");
+    }
+
+    public virtual void Main()
+    {
+    }
+}

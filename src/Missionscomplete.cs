@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Missionscomplete : MonoBehaviour
+{
+    /// <summary>
+    /// Unity runs an IEnumerator OnTriggerEnter as a coroutine; reaching the "winpoint" tag returns
+    /// to the menu scene one second later.
+    /// </summary>
+    public static IEnumerator OnTriggerEnter(Collider hit)
+    {
+        if (((Component)hit).gameObject.tag == "winpoint")
+        {
+            yield return (object)new WaitForSeconds((float)1);
+            Application.LoadLevel("moh-batter");
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,55 @@
+[System.Serializable]
+public class RetryES : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.AudioClip click;
+
+	public UnityEngine.GameObject IntAds;
+
+	public UnityEngine.GameObject IntAdsVideo;
+
+	public UnityEngine.GameObject LoadingBar;
+
+	public bool TimeScale;
+
+	public RetryES()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		this.IntAds = UnityEngine.GameObject.Find("IntAds");
+		this.IntAdsVideo = UnityEngine.GameObject.Find("IntAdsVideo");
+	}
+
+	public virtual void Update()
+	{
+		// Once set, this is reapplied every frame, so time stays at 1 through the ad and until the
+		// scene loads.
+		if (this.TimeScale) {
+			UnityEngine.Time.timeScale = (float) 1;
+		}
+	}
+
+	public virtual void OnMouseDown()
+	{
+		this.TimeScale = true;
+		this.LoadingBar.SetActive(true);
+		// This retry sends the message to the IntAdsVideo object, and does nothing if that object
+		// was not found.
+		if (this.IntAdsVideo) {
+			this.IntAdsVideo.SendMessage("ShowInterstitial");
+		}
+		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		// The 5 s wait is scaled time, which advances because timeScale is forced to 1.
+		this.Invoke("GoLevel", (float) 5);
+	}
+
+	public virtual void GoLevel()
+	{
+		UnityEngine.Application.LoadLevel("EasySnow");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

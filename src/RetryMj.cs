@@ -1,0 +1,54 @@
+[System.Serializable]
+public class RetryMj : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.AudioClip click;
+
+	public UnityEngine.GameObject LoadingBar;
+
+	public bool TimeScale;
+
+	public UnityEngine.GameObject IntAds;
+
+	public UnityEngine.GameObject IntAdsVideo;
+
+	public RetryMj()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		this.IntAds = UnityEngine.GameObject.Find("IntAds");
+		this.IntAdsVideo = UnityEngine.GameObject.Find("IntAdsVideo");
+	}
+
+	public virtual void Update()
+	{
+		// Once set, this is reapplied every frame, so time stays at 1 through the ad and until the
+		// scene loads.
+		if (this.TimeScale) {
+			UnityEngine.Time.timeScale = (float) 1;
+		}
+	}
+
+	public virtual void OnMouseDown()
+	{
+		this.TimeScale = true;
+		this.LoadingBar.SetActive(true);
+		if (this.IntAds) {
+			this.IntAds.SendMessage("ShowInterstitial");
+		}
+		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		// The 5 s wait is scaled time, which only advances because TimeScale forces timeScale to
+		// 1.
+		this.Invoke("GoLevel", (float) 5);
+	}
+
+	public virtual void GoLevel()
+	{
+		UnityEngine.Application.LoadLevel("MediumJungle");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,28 @@
+[System.Serializable]
+public class SpinAndDestroy : UnityEngine.MonoBehaviour
+{
+	public int rotateSpeed;
+
+	public SpinAndDestroy()
+	{
+		this.rotateSpeed = 50;
+	}
+
+	public virtual void Update()
+	{
+		// Turns 50 degrees per second about Y, independent of frame rate.
+		this.transform.Rotate((float) 0, UnityEngine.Time.deltaTime * (float) this.rotateSpeed, (float) 0);
+	}
+
+	public virtual void DESTROY()
+	{
+		UnityEngine.Object.Destroy(this.gameObject);
+	}
+
+	public virtual void Main()
+	{
+		// The 15 s self-destroy is scheduled only when Main is called; Unity never calls Main on
+		// its own.
+		this.Invoke("DESTROY", (float) 15);
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class exitGame : MonoBehaviour
+{
+    public AudioClip click;
+
+    public virtual void OnMouseDown()
+    {
+        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+        // The 0.4 second delay lets the click sound start before the application quits.
+        Invoke("QUITFN", 0.4f);
+    }
+
+    public virtual void QUITFN()
+    {
+        Application.Quit();
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class instaHealth : MonoBehaviour
+{
+    public GameObject prefab;
+
+    public int timeDelay; // = 20
+
+    public instaHealth()
+    {
+        timeDelay = 20;
+    }
+
+    /// <summary>
+    /// Because the spawner destroys itself after its first spawn, this loop runs only once.
+    /// </summary>
+    public virtual System.Collections.IEnumerator Start()
+    {
+        while (true)
+        {
+            yield return (object)new WaitForSeconds((float)timeDelay);
+            UnityEngine.Object.Instantiate(prefab, ((Component)this).transform.position, ((Component)this).transform.rotation);
+            UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

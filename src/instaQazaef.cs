@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class instaQazaef : MonoBehaviour {
+	public GameObject SpawnPrefab;
+	public int timeDelay;
+	public int instaEvery;
+	public int QazaefLimit;
+	[NonSerialized]
+	public static int QazaefCount;
+	public instaQazaef() {
+		timeDelay = 20;
+		instaEvery = 20;
+		QazaefLimit = 1;
+	}
+	public virtual void Update() {
+		if (QazaefCount >= QazaefLimit) {
+			CancelInvoke("Esna3");
+			if (GameObject.Find("spawnedThing") == null) {
+				QazaefCount--;
+			}
+			if (QazaefCount <= 1) {
+				InvokeRepeating("Esna3", (float) instaEvery, (float) timeDelay);
+			}
+		}
+	}
+	public virtual void Esna3() {
+		Instantiate(SpawnPrefab, transform.position, Quaternion.identity);
+		QazaefCount++;
+	}
+	public virtual void Main() {
+		// The first spawn comes after 20 seconds, then one every timeDelay seconds (20 by
+		// default).
+		InvokeRepeating("Esna3", (float) 20, (float) timeDelay);
+	}
+}
