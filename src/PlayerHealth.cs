@@ -8,7 +8,7 @@ public Transform LoghomExp;
 
 public void Awake(){
 // Score is reset on every spawn of this component.
-myScore.score=0;
+myScore.Score=0;
 }
 
 public void Update () {

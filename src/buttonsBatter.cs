@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class buttonsBatter : MonoBehaviour {
+public static bool ShowButtons;
+}
