@@ -129,7 +129,7 @@ public class HardLevelMenu : MonoBehaviour
         // The interstitial is requested just before the load; it relies on the persistent IntAds
         // object from AdsManager.
         IntAds.SendMessage("ShowInterstitial");
-        Application.LoadLevel("MHardJungle");
+        Application.LoadLevel("HardJungle");
     }
 
     public virtual void GoHardSnow()

@@ -5,7 +5,7 @@ public class Retry : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public virtual void OnMouseClick()
+	public virtual void OnMouseDown()
 	{
 		// Loads the scene at build index 2 rather than by name.
 		UnityEngine.Application.LoadLevel(2);

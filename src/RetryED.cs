@@ -45,7 +45,7 @@ public class RetryED : UnityEngine.MonoBehaviour
 
 	public virtual void GoLevel()
 	{
-		UnityEngine.Application.LoadLevel("EasyHard");
+		UnityEngine.Application.LoadLevel("EasyDesert");
 	}
 
 	public virtual void Main()
