@@ -35,7 +35,7 @@ namespace UnityEngine {
 		static void CopyFields(object from, object to, Dictionary<Object, Object> map) {
 			for (Type type = from.GetType(); type != typeof(Component); type = type.BaseType)
 				foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
-					if (!field.IsNotSerialized)
+					if ((field.Attributes & System.Reflection.FieldAttributes.NotSerialized) == 0)
 						field.SetValue(to, Remap(field.GetValue(from), map));
 		}
 
