@@ -33,6 +33,10 @@ public abstract class EngineTest {
 		return ad;
 	}
 
+	protected static void Click(Component script, string message = "OnMouseDown") {
+		script.gameObject.SendMessage(message);
+	}
+
 	protected static void Run(float seconds) {
 		for (int i = 0; i < Math.Round(seconds / 0.02f); i++)
 			Engine.Frame(0.02f);
