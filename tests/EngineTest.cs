@@ -21,6 +21,10 @@ public abstract class EngineTest {
 		return Obj(name, tag).AddComponent<T>();
 	}
 
+	protected static dynamic Add(GameObject owner, Type type) {
+		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(owner, null);
+	}
+
 	protected static T Clicked<T>() where T : Component {
 		var script = Make<T>();
 		script.gameObject.AddComponent<AudioSource>();
