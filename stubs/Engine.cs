@@ -67,11 +67,13 @@ namespace UnityEngine {
 			builders.Clear();
 			keys.Clear();
 			lastKeys.Clear();
+			down.Clear();
+			up.Clear();
 			touching.Clear();
 			drawn.Clear();
 			touches = new Touch[0];
 			click = null;
-			mouseButton = lastMouse = quit = false;
+			mouseButton = lastMouse = mouseDown = quit = false;
 			openedURL = levelToLoad = null;
 			clock = fixedTime = 0;
 			Time.time = Time.deltaTime = 0;
@@ -129,7 +131,7 @@ namespace UnityEngine {
 
 		internal static void Wake() {
 			var ready = pending.Where(s => !s.gameObject.root.prefab && s.gameObject.activeInHierarchy).ToArray();
-			pending.RemoveAll(s => ready.Contains(s) || s.gameObject.root.prefab);
+			pending.RemoveAll(s => ready.Contains(s) || s.destroyed || s.gameObject.root.prefab);
 			foreach (MonoBehaviour script in ready)
 				Call(script, "Awake", null);
 			foreach (MonoBehaviour script in ready)
@@ -187,7 +189,7 @@ namespace UnityEngine {
 					Resume(timer);
 				else {
 					if (timer.rate < 0)
-						Stop(timer);
+						Stop(t => t == timer);
 					else
 						timer.due += timer.rate;
 					if (!Call(timer.owner, timer.method, null))
@@ -196,14 +198,16 @@ namespace UnityEngine {
 			}
 		}
 
-		internal static void Stop(Timer timer) {
-			timer.stopped = true;
-			timers.Remove(timer);
+		internal static void Stop(Func<Timer, bool> which) {
+			foreach (Timer timer in timers.Where(which).ToArray()) {
+				timer.stopped = true;
+				timers.Remove(timer);
+			}
 		}
 
 		static void Resume(Timer timer) {
 			if (!timer.routine.MoveNext()) {
-				Stop(timer);
+				Stop(t => t == timer);
 				return;
 			}
 			var wait = timer.routine.Current as WaitForSeconds;
@@ -242,14 +246,14 @@ namespace UnityEngine {
 			if (gameObject == null) {
 				var component = (Component)obj;
 				component.gameObject.components.Remove(component);
-				timers.RemoveAll(t => t.owner == component && (t.stopped = true));
+				Stop(t => t.owner == component);
 				return;
 			}
 			foreach (Transform child in gameObject.transform.children.ToArray())
 				Kill(child.gameObject);
 			foreach (Component component in gameObject.components)
 				component.destroyed = true;
-			timers.RemoveAll(t => t.owner.gameObject == gameObject && (t.stopped = true));
+			Stop(t => t.owner.gameObject == gameObject);
 			gameObject.transform.parent?.children.Remove(gameObject.transform);
 			objects.Remove(gameObject);
 		}

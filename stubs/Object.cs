@@ -200,8 +200,7 @@ namespace UnityEngine {
 		}
 
 		public void CancelInvoke(string methodName) {
-			foreach (Engine.Timer timer in Engine.timers.Where(t => t.owner == this && t.method == methodName).ToArray())
-				Engine.Stop(timer);
+			Engine.Stop(t => t.owner == this && t.method == methodName);
 		}
 	}
 

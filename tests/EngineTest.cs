@@ -41,6 +41,12 @@ public abstract class EngineTest {
 		script.gameObject.SendMessage(message);
 	}
 
+	protected static void Loads(string level, Action button) {
+		button();
+		Engine.Frame(0.02f);
+		Assert.Equal(level, Level);
+	}
+
 	protected static void Run(float seconds) {
 		for (int i = 0; i < Math.Round(seconds / 0.02f); i++)
 			Engine.Frame(0.02f);

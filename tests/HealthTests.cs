@@ -124,15 +124,6 @@ public class RoundTests : TankTest {
 }
 
 public class OtherHealthTests : TankTest {
-	static dynamic Target(Type type, float x) {
-		GameObject target = Obj("target");
-		target.transform.position = new Vector3(x, 0, 0);
-		target.AddComponent<Collider>();
-		dynamic health = Add(target, type);
-		health.GetType().GetField(type == typeof(JeepHealth) ? "JeepModamer" : "Modamara")?.SetValue(health, Prefab("wreck"));
-		return health;
-	}
-
 	[Fact]
 	public void PlayerHealthTakesHitsAndPickupsUnderFullAndDiesAtZero() {
 		var player = (PlayerHealth)Target(typeof(PlayerHealth), 0);
@@ -207,12 +198,8 @@ public class OtherHealthTests : TankTest {
 
 public class EnemyHealthTests : TankTest {
 	static dynamic Enemy(Type type, float x) {
-		GameObject enemy = Obj("enemy");
-		enemy.transform.position = new Vector3(x, 0, 0);
-		enemy.AddComponent<Collider>();
-		dynamic health = Add(enemy, type);
+		dynamic health = Target(type, x);
 		health.EnemyHealthBar = Obj("bar").AddComponent<UnityEngine.UI.Image>();
-		health.Modamara = Prefab("wreck");
 		health.boxs = new[] { Prefab("box") };
 		return health;
 	}

@@ -19,6 +19,15 @@ public abstract class TankTest : EngineTest {
 		return prefab.transform;
 	}
 
+	protected static dynamic Target(Type type, float x) {
+		GameObject target = Obj("target");
+		target.transform.position = new Vector3(x, 0, 0);
+		target.AddComponent<Collider>();
+		dynamic health = Add(target, type);
+		health.GetType().GetField(type == typeof(JeepHealth) ? "JeepModamer" : "Modamara")?.SetValue(health, Prefab("wreck"));
+		return health;
+	}
+
 	protected static GameObject Tank(string difficulty = "Easy", string tag = "Tank0") {
 		if (!GameObject.FindGameObjectWithTag("Plan")) {
 			Obj("Plan", "Plan");

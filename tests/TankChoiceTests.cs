@@ -56,12 +56,8 @@ public class TankChoiceTests : EngineTest {
 		Transform copy = choice.transform.Find("T90(Clone)");
 		Assert.Equal((1f, 0.71f, 3f), (copy.localPosition.x, copy.localPosition.y, copy.localPosition.z));
 		UnityEngine.Object.DontDestroyOnLoad(choice);
-		choice.MainMenu();
-		Engine.Frame(0.02f);
-		Assert.Equal("EasyMediumHard", Level);
-		choice.BackMain();
-		Engine.Frame(0.02f);
-		Assert.Equal("cyrorel-batter", Level);
+		Loads("EasyMediumHard", choice.MainMenu);
+		Loads("cyrorel-batter", choice.BackMain);
 	}
 
 	[Fact]
@@ -85,12 +81,8 @@ public class TankChoiceTests : EngineTest {
 			Assert.Equal((expected, expected + 1, expected), (TanksCon.Index, PlayerPrefs.GetInt("ChoosedTank"), Shown(control.InfoPanel)));
 		}
 		UnityEngine.Object.DontDestroyOnLoad(control);
-		control.PlayGame();
-		Engine.Frame(0.02f);
-		Assert.Equal("EasyMediumHard", Level);
-		control.BackToMain();
-		Engine.Frame(0.02f);
-		Assert.Equal("moh-batter", Level);
+		Loads("EasyMediumHard", control.PlayGame);
+		Loads("moh-batter", control.BackToMain);
 	}
 
 	[Fact]
