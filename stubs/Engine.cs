@@ -126,7 +126,7 @@ namespace UnityEngine {
 		}
 
 		static bool Running(MonoBehaviour script) {
-			return script.enabled && !script.destroyed && script.gameObject.activeInHierarchy && !script.gameObject.destroyed;
+			return script.enabled && script.gameObject.activeInHierarchy;
 		}
 
 		internal static void Wake() {
@@ -153,9 +153,10 @@ namespace UnityEngine {
 		}
 
 		static void Step() {
-			foreach (Rigidbody body in Live().SelectMany(g => g.components.OfType<Rigidbody>()))
+			IEnumerable<GameObject> live = Live();
+			foreach (Rigidbody body in live.SelectMany(g => g.components.OfType<Rigidbody>()))
 				body.transform.position = body.transform.position + body.velocity * Time.fixedDeltaTime;
-			Collider[] colliders = Live().SelectMany(g => g.components.OfType<Collider>()).ToArray();
+			Collider[] colliders = live.SelectMany(g => g.components.OfType<Collider>()).ToArray();
 			var now = new HashSet<(Collider, Collider)>();
 			for (int i = 0; i < colliders.Length; i++)
 				for (int j = i + 1; j < colliders.Length; j++) {
@@ -176,9 +177,11 @@ namespace UnityEngine {
 			touching = now;
 		}
 
-		static void Send(GameObject target, string message, object argument) {
+		internal static bool Send(GameObject target, string message, object argument) {
+			bool received = false;
 			foreach (Component component in target.components.ToArray())
-				Call(component, message, argument);
+				received |= Call(component, message, argument);
+			return received;
 		}
 
 		static void RunTimers() {

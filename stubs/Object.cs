@@ -94,11 +94,15 @@ namespace UnityEngine {
 		}
 
 		public T AddComponent<T>() where T : Component {
-			var component = (T)Activator.CreateInstance(typeof(T));
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type componentType) {
+			var component = (Component)Activator.CreateInstance(componentType);
 			component.gameObject = this;
 			components.Add(component);
 			if (component is MonoBehaviour)
-				Engine.pending.Add((MonoBehaviour)(Component)component);
+				Engine.pending.Add((MonoBehaviour)component);
 			return component;
 		}
 
@@ -120,10 +124,7 @@ namespace UnityEngine {
 		}
 
 		public void SendMessage(string methodName) {
-			bool received = false;
-			foreach (Component component in components.ToArray())
-				received |= Engine.Call(component, methodName, null);
-			if (!received)
+			if (!Engine.Send(this, methodName, null))
 				Debug.Log("SendMessage " + methodName + " has no receiver on " + name);
 		}
 
@@ -143,8 +144,7 @@ namespace UnityEngine {
 			copy.transform.localPosition = transform.localPosition;
 			copy.transform.localRotation = transform.localRotation;
 			foreach (Component component in components.Skip(1)) {
-				var added = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(component.GetType()).Invoke(copy, null);
-				map[component] = added;
+				map[component] = copy.AddComponent(component.GetType());
 			}
 			foreach (Transform child in transform.children.ToArray())
 				child.gameObject.Copy(copy.transform, map);

@@ -22,7 +22,7 @@ public abstract class EngineTest {
 	}
 
 	protected static dynamic Add(GameObject owner, Type type) {
-		return typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(owner, null);
+		return owner.AddComponent(type);
 	}
 
 	protected static T Clicked<T>() where T : Component {
