@@ -33,6 +33,9 @@ public float backTop; //top percent of screen)
 public float width3; //width from left percent of screen
 public float height3;//height from top percent of screen
 
+public void Start(){
+IntAds=GameObject.Find("IntAds");
+}
 
 public void OnGUI(){
 

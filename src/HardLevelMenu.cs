@@ -149,6 +149,11 @@ public class HardLevelMenu : MonoBehaviour
         Application.LoadLevel("EasyMediumHard");
     }
 
+    public virtual void Start()
+    {
+        IntAds = GameObject.Find("IntAds");
+    }
+
     public virtual void Main()
     {
     }

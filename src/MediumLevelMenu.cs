@@ -153,6 +153,11 @@ public class MediumLevelMenu : MonoBehaviour
         Application.LoadLevel("EasyMediumHard");
     }
 
+    public virtual void Start()
+    {
+        IntAds = GameObject.Find("IntAds");
+    }
+
     public virtual void Main()
     {
     }

@@ -37,6 +37,17 @@ public abstract class EngineTest {
 		return ad;
 	}
 
+	protected static AdsManager AdsManagerWithPrefabs() {
+		var manager = Make<AdsManager>("AdsManager");
+		manager.IntAds = Engine.Prefab("IntAds");
+		manager.IntAdsVideo = Engine.Prefab("IntAdsVideo");
+		foreach (GameObject prefab in new[] { manager.IntAds, manager.IntAdsVideo }) {
+			prefab.tag = prefab.name;
+			prefab.AddComponent<InterstitialAd>();
+		}
+		return manager;
+	}
+
 	protected static void Click(Component script, string message = "OnMouseDown") {
 		script.gameObject.SendMessage(message);
 	}

@@ -138,19 +138,29 @@ public class DifficultyMenuTests : EngineTest {
 }
 
 public class MapMenuTests : EngineTest {
-	static T Menu<T>(InterstitialAd ad, params string[] tops) where T : MonoBehaviour {
+	public MapMenuTests() {
+		AdsManagerWithPrefabs();
+		Engine.Frame(0.02f);
+		Application.LoadLevel("E-JungleSnowCity");
+		Engine.Frame(0.02f);
+	}
+
+	static InterstitialAd KeptAd {
+		get { return GameObject.Find("IntAds").GetComponent<InterstitialAd>(); }
+	}
+
+	static T Menu<T>(params string[] tops) where T : MonoBehaviour {
 		var menu = Clicked<T>();
 		DifficultyMenuTests.Place(menu, tops);
 		menu.GetType().GetField("Loading").SetValue(menu, Obj("Loading", active: false));
-		menu.GetType().GetField("IntAds").SetValue(menu, ad.gameObject);
 		Engine.Frame(0.02f);
 		return menu;
 	}
 
 	[Fact]
 	public void AMapButtonShowsLoadingAndLoadsItsMapAfterTheInterstitial() {
-		var ad = Ad("IntAds");
-		var menu = Menu<EasyLevelMenu>(ad, "top", "snowTop", "desertTop", "backTop");
+		var ad = KeptAd;
+		var menu = Menu<EasyLevelMenu>("top", "snowTop", "desertTop", "backTop");
 		DifficultyMenuTests.Press(0);
 		Assert.True(menu.Loading.activeSelf);
 		Assert.Equal(0.4f, AudioListener.volume);
@@ -158,23 +168,23 @@ public class MapMenuTests : EngineTest {
 		DifficultyMenuTests.Press(3);
 		DifficultyMenuTests.Press(1);
 		Run(13.94f);
-		Assert.Equal((0, ""), (ad.shown, Level));
+		Assert.Equal((0, "E-JungleSnowCity"), (ad.shown, Level));
 		Run(0.02f);
 		Assert.Equal((1, "EasyJungle"), (ad.shown, Level));
 	}
 
 	[Fact]
 	public void EachMenuLoadsItsOwnThreeMaps() {
-		var ad = Ad("IntAds");
+		var ad = KeptAd;
 		string[] easy = { "top", "snowTop", "desertTop", "backTop" }, other = { "top", "top1", "top2", "top3" };
 		foreach (string difficulty in new[] { "Easy", "Medium", "Hard" })
 			for (int map = 0; map < 3; map++) {
 				if (difficulty == "Easy")
-					Menu<EasyLevelMenu>(ad, easy);
+					Menu<EasyLevelMenu>(easy);
 				else if (difficulty == "Medium")
-					Menu<MediumLevelMenu>(ad, other);
+					Menu<MediumLevelMenu>(other);
 				else
-					Menu<HardLevelMenu>(ad, other);
+					Menu<HardLevelMenu>(other);
 				DifficultyMenuTests.Press(map);
 				Run(14);
 				Assert.Equal(difficulty + new[] { "Jungle", "Snow", "Desert" }[map], Level);
@@ -184,7 +194,7 @@ public class MapMenuTests : EngineTest {
 
 	[Fact]
 	public void BackHidesOnlyItselfAndLoadsTheDifficultyMenu() {
-		var menu = Menu<HardLevelMenu>(Ad("IntAds"), "top", "top1", "top2", "top3");
+		var menu = Menu<HardLevelMenu>("top", "top1", "top2", "top3");
 		DifficultyMenuTests.Press(3);
 		Assert.True(menu.windowOpen);
 		Assert.False(menu.windowOpen2);

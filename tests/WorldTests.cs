@@ -357,14 +357,9 @@ public class AdsTests : EngineTest {
 	[Fact]
 	public void AdsManagerMakesTheAdObjectsOnceAndAMapButtonReachesThem() {
 		for (int level = 0; level < 2; level++) {
-			var manager = Make<AdsManager>();
-			manager.IntAds = Engine.Prefab("IntAds");
-			manager.IntAdsVideo = Engine.Prefab("IntAdsVideo");
-			foreach (GameObject prefab in new[] { manager.IntAds, manager.IntAdsVideo }) {
-				prefab.tag = prefab.name;
-				prefab.AddComponent<InterstitialAd>();
-				prefab.AddComponent<Spawned>();
-			}
+			var manager = AdsManagerWithPrefabs();
+			manager.IntAds.AddComponent<Spawned>();
+			manager.IntAdsVideo.AddComponent<Spawned>();
 			Engine.Frame(0.02f);
 			Application.LoadLevel("EasyMediumHard");
 			Engine.Frame(0.02f);
