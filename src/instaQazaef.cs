@@ -26,7 +26,7 @@ public class instaQazaef : MonoBehaviour {
 		}
 	}
 	public virtual void Esna3() {
-		Instantiate(SpawnPrefab, transform.position, Quaternion.identity);
+		Instantiate(SpawnPrefab, transform.position, Quaternion.identity).name = "spawnedThing";
 		QazaefCount++;
 	}
 	public virtual void Main() {

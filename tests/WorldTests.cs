@@ -67,14 +67,26 @@ public class SpawnerTests : EngineTest {
 	public void HealthAndRocketSpawnersStartLateAndHoldAtTheirLimit() {
 		NewInstaHealth.healthCount = instaQazaef.QazaefCount = 0;
 		Make<NewInstaHealth>().healthCube = Prefab();
-		Make<instaQazaef>().SpawnPrefab = Prefab("spawnedThing");
-		Obj("spawnedThing");
+		GameObject box = Prefab("box");
+		box.tag = "fiveRockets";
+		box.AddComponent<Collider>().isTrigger = true;
+		Make<instaQazaef>().SpawnPrefab = box;
 		Expect(0, 4.9f);
 		Expect(1, 0.2f);
 		Expect(1, 14.8f);
 		Expect(2, 0.2f);
 		Expect(2, 30);
 		Assert.Equal((1, 1), (NewInstaHealth.healthCount, instaQazaef.QazaefCount));
+		var tank = Make<mytankattack>("tank", "Tank0");
+		tank.gameObject.AddComponent<Collider>();
+		tank.BombText = Obj("BombText").AddComponent<UnityEngine.UI.Text>();
+		Engine.Frame(0.02f);
+		Assert.Equal((55, 0), (tank.curNum, instaQazaef.QazaefCount));
+		Assert.False(GameObject.Find("spawnedThing"));
+		tank.transform.position = new Vector3(10, 0, 0);
+		Expect(2, 19.9f);
+		Expect(3, 0.2f);
+		Expect(3, 30);
 	}
 
 	[Fact]
