@@ -71,7 +71,7 @@ else
 // Death runs inside this call, so the count drop and explosion happen exactly once before Destroy.
 if(CurHealth <= 0)
 {
-insta2.enemyTankCount-=1;
+insta.enemyTankCount-=1;
 Instantiate(Modamara, transform.position, transform.rotation);
 // With n boxes, n of the n+4 outcomes spawn a box, e.g. 2 boxes gives a 2 in 6 chance.
 int number=Random.Range(0,boxs.Length+4);

@@ -226,13 +226,13 @@ public class EnemyHealthTests : TankTest {
 				UnityEngine.Random.InitState(seed);
 				bool box = UnityEngine.Random.Range(0, type == typeof(EnemyTankHealth) ? 5 : 6) < 1;
 				UnityEngine.Random.InitState(seed);
-				insta2.enemyTankCount = 5;
+				insta.enemyTankCount = insta2.enemyTankCount = 5;
 				dynamic enemy = Enemy(type, x += 20);
 				Hit(enemy.gameObject, "Cavalera-Shot");
 				Hit(enemy.gameObject, "T90-Shot");
 				Engine.Frame(0.02f);
 				Assert.False(enemy.gameObject);
-				Assert.Equal(4, insta2.enemyTankCount);
+				Assert.Equal(type == typeof(EnemyTankHealth) ? (4, 5) : (5, 4), (insta.enemyTankCount, insta2.enemyTankCount));
 				foreach (string left in new[] { "wreck(Clone)", "box(Clone)" }) {
 					GameObject found = GameObject.Find(left);
 					Assert.Equal(left == "wreck(Clone)" || box, found != null);
