@@ -10,7 +10,7 @@ public class Missionscomplete : MonoBehaviour
     /// Unity runs an IEnumerator OnTriggerEnter as a coroutine; reaching the "winpoint" tag returns
     /// to the menu scene one second later.
     /// </summary>
-    public static IEnumerator OnTriggerEnter(Collider hit)
+    public virtual IEnumerator OnTriggerEnter(Collider hit)
     {
         if (((Component)hit).gameObject.tag == "winpoint")
         {

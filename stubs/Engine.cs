@@ -222,13 +222,13 @@ namespace UnityEngine {
 		internal static bool Call(Component target, string message, object argument) {
 			MethodInfo method;
 			if (!methods.TryGetValue((target.GetType(), message), out method))
-				methods[(target.GetType(), message)] = method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+				methods[(target.GetType(), message)] = method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
 					.FirstOrDefault(m => m.Name == message && m.GetParameters().Length <= 1);
 			if (method == null)
 				return false;
 			object result;
 			try {
-				result = method.Invoke(method.IsStatic ? null : target, method.GetParameters().Length == 0 ? null : new[] { argument });
+				result = method.Invoke(target, method.GetParameters().Length == 0 ? null : new[] { argument });
 			} catch (TargetInvocationException e) {
 				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 				throw;
