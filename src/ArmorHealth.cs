@@ -23,7 +23,7 @@ public void OnCollisionEnter(Collision hit){
 
 }
 public void AdjustHealth(float Adjust){
-if(CurHealth<1)
+if(CurHealth<=0)
 {
 }
 else

@@ -26,8 +26,8 @@ public void OnCollisionEnter(Collision hit) {
 }
 
 public void AdjustHealth(float Adjust){
-	// Below 1 health, changes are ignored, so a dying tank cannot revive.
-	if(CurHealth<1){}
+	// At 0 health or below, changes are ignored, so a dying tank cannot revive.
+	if(CurHealth<=0){}
 	else CurHealth+=Adjust;
 	if(CurHealth <= 0){
 	Instantiate(Modamara, transform.position, transform.rotation);

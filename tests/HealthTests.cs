@@ -188,6 +188,19 @@ public class OtherHealthTests : TankTest {
 	}
 
 	[Fact]
+	public void HitsThatLeaveUnderOneHealthStillLetTheNextHitKill() {
+		foreach (var (type, veryBigHits) in new[] { (typeof(TankHealth), 7), (typeof(ArmorHealth), 8) }) {
+			dynamic health = Target(type, 10 * veryBigHits);
+			for (int i = 0; i < 9 + veryBigHits; i++)
+				Hit(health.gameObject, i < 9 ? "small hit" : "very big hit");
+			Assert.InRange((float)health.CurHealth, 0.1f, 0.95f);
+			Hit(health.gameObject, "small hit");
+			Engine.Frame(0.02f);
+			Assert.True(type == typeof(TankHealth) ? !health.gameObject : Level == "moh-batter");
+		}
+	}
+
+	[Fact]
 	public void MyScoreShowsItsLabel() {
 		Make<myScore>();
 		myScore.Score = 1500;
