@@ -45,18 +45,17 @@ EasymyScore.myScore=0;
 
 public void Update () {
 
-// Runs every frame once dead; the flag keeps the explosion to one, but Invoke is queued each frame
-// until timeScale stops time.
+// Runs every frame once dead; the flag keeps the explosion and the queued TimeZeroAndScore to one.
 if(HealthBar.value<=0){
 if(!Mo_Tanks_Insta)
 	{
 Instantiate(Modamara, transform.position, transform.rotation);
 		Mo_Tanks_Insta=true;
+Invoke("TimeZeroAndScore",1);
 	}
 	
 // The camera is unparented so it survives and keeps viewing after the tank is gone.
 cam.parent=null;
-Invoke("TimeZeroAndScore",1);
 }
 }
 

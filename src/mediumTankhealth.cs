@@ -47,16 +47,15 @@ public class mediumTankhealth : MonoBehaviour {
 		mediumMyScore.myScore = 0;
 	}
 	public virtual void Update() {
-		// This repeats on every frame while the bar is empty, spawning a wreck and queuing
-		// TimeZeroAndScore each time, until that method disables this component.
+		// This repeats on every frame while the bar is empty, until TimeZeroAndScore disables this
+		// component; the flag keeps the wreck and the queued TimeZeroAndScore to one.
 		if (!(HealthBar.value > 0)) {
 			if (!Mo_Tanks_Insta) {
 				Instantiate(Modamara, transform.position, transform.rotation);
 				Mo_Tanks_Insta = true;
+				Invoke("TimeZeroAndScore", 1);
 			}
-			Instantiate(Modamara, transform.position, transform.rotation);
 			cam.parent = null;
-			Invoke("TimeZeroAndScore", 1);
 		}
 	}
 	public virtual void OnCollisionEnter(Collision hit) {

@@ -67,6 +67,10 @@ public class RoundTests : TankTest {
 			SetScore(difficulty, 3000);
 			health.TimeZeroAndScore();
 			Assert.Equal(("6000", 6000), ((string)health.pbestscore.text, PlayerPrefs.GetInt(best)));
+			UnityEngine.Object.Destroy(GameObject.Find("wreck(Clone)"));
+			Time.timeScale = 1;
+			Run(1);
+			Assert.Equal((1f, null), (Time.timeScale, GameObject.Find("wreck(Clone)")));
 		}
 	}
 
