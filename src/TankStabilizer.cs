@@ -3,9 +3,9 @@ using UnityEngine;
 public class TankStabilizer : MonoBehaviour {
 
 public void Update () {
-// rotation.x is a quaternion component in the range -1 to 1, so this branch runs only with exact
-// values of 1 or -1.
-if(transform.rotation.x>=10||transform.rotation.x<=-10)
+// rotation.x is a quaternion component, the sine of half the tilt about x, so 0.087 is a tilt of
+// 10 degrees.
+if(transform.rotation.x>=0.087f||transform.rotation.x<=-0.087f)
 {
 Quaternion rotation=transform.rotation;
 rotation.x=0;

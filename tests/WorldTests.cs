@@ -256,7 +256,7 @@ public class EffectTests : EngineTest {
 	}
 
 	[Fact]
-	public void StabilizersSetTheMassByHeight() {
+	public void StabilizersSetTheMassByHeightAndLevelTheTilt() {
 		var stabilizer = Make<TankStabilizer>();
 		var flyer = Make<PlzDontFly>();
 		foreach (Component tank in new Component[] { stabilizer, flyer })
@@ -271,6 +271,12 @@ public class EffectTests : EngineTest {
 		flyer.transform.rotation = new Quaternion(0.3f, 0, 0, 0.95f);
 		Engine.Frame(0.02f);
 		Assert.Equal((70f, 69f, 0.3f), (stabilizer.GetComponent<Rigidbody>().mass, flyer.GetComponent<Rigidbody>().mass, flyer.transform.rotation.x));
+		stabilizer.transform.rotation = Quaternion.Euler(8, 0, 0);
+		Engine.Frame(0.02f);
+		Assert.Equal(Quaternion.Euler(8, 0, 0).x, stabilizer.transform.rotation.x);
+		stabilizer.transform.rotation = Quaternion.Euler(-12, 0, 0);
+		Engine.Frame(0.02f);
+		Assert.Equal(0f, stabilizer.transform.rotation.x);
 	}
 
 	[Fact]
