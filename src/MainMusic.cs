@@ -3,14 +3,13 @@ using UnityEngine;
 
 [Serializable]
 public class MainMusic : MonoBehaviour {
-	public bool AudioBegin;
+	public static bool AudioBegin = true;
 	public bool AudioStop;
 	public MainMusic() {
-		AudioBegin = true;
 	}
 	/// <summary>
-	/// Plays once and keeps this object alive across scene loads. Clearing AudioBegin stops this
-	/// instance from starting again.
+	/// Plays once and keeps this object alive across scene loads. Clearing AudioBegin stops the
+	/// copy in a scene loaded again from starting too.
 	/// </summary>
 	public virtual void Awake() {
 		if (AudioBegin) {

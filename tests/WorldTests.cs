@@ -331,12 +331,16 @@ public class MissionTests : EngineTest {
 public class MusicTests : EngineTest {
 	[Fact]
 	public void MainMusicPlaysOnceSurvivesLoadsAndSetsItsVolumeByLevel() {
+		MainMusic.AudioBegin = true;
 		var music = Make<MainMusic>().gameObject.AddComponent<AudioSource>();
 		foreach (var (level, volume) in new[] { ("moh-batter", 0.65f), ("H-JungleSnowCity", 0.65f), ("InstructionScene", 0.07f), ("HardDesert", 0.07f) }) {
 			Application.LoadLevel(level);
 			Run(0.04f);
 			Assert.Equal(volume, music.volume);
 		}
+		var again = Make<MainMusic>().gameObject.AddComponent<AudioSource>();
+		Engine.Frame(0.02f);
+		Assert.Empty(again.played);
 		Assert.Single(music.played);
 		Assert.True(music.isPlaying);
 		music.GetComponent<MainMusic>().AudioStop = true;
