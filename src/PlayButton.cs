@@ -16,7 +16,11 @@ public class PlayButton : MonoBehaviour {
 		((Renderer) GetComponent(typeof(Renderer))).material.color = Color.white;
 	}
 	public virtual void OnMouseUp() {
-		Application.LoadLevel("moh-batter");
+		if (quitBtn) {
+			Application.Quit();
+		} else {
+			Application.LoadLevel("moh-batter");
+		}
 	}
 	public virtual void Main() {
 	}

@@ -53,8 +53,10 @@ public class ExitTests : EngineTest {
 
 	[Fact]
 	public void QuittingWaitsItsDelay() {
+		var quitting = Make<PlayButton>();
+		quitting.quitBtn = true;
 		var pairs = new (Component script, string message, float delay)[] {
-			(Clicked<YesExit>(), "OnMouseDown", 0.26f), (Clicked<exitGame>(), "OnMouseDown", 0.4f), (Make<QuitButton>(), "OnMouseUp", 0) };
+			(Clicked<YesExit>(), "OnMouseDown", 0.26f), (Clicked<exitGame>(), "OnMouseDown", 0.4f), (Make<QuitButton>(), "OnMouseUp", 0), (quitting, "OnMouseUp", 0) };
 		foreach (var (script, message, delay) in pairs) {
 			Engine.quit = false;
 			Click(script, message);
