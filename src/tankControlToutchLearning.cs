@@ -46,8 +46,7 @@ public class tankcontrolToutchLearning : UnityEngine.MonoBehaviour
 		var inputX = this.Joystic.position.x * this.dawaran;
 		((UnityEngine.Rigidbody) this.GetComponent(typeof(UnityEngine.Rigidbody))).AddRelativeForce((float) 0, (float) 0, inputY);
 		this.transform.Rotate((float) 0, inputX, (float) 0);
-		// && binds tighter than ||, so LeftShift alone speeds up even when inputY is 0.
-		if (UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightShift) && inputY != 0)
+		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightShift)) && inputY != 0)
 			tankcontrolToutchLearning.speed += 800 * UnityEngine.Time.deltaTime;
 		else
 			tankcontrolToutchLearning.speed -= 800 * UnityEngine.Time.deltaTime;

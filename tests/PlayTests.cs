@@ -133,6 +133,8 @@ public class DrivingTests : TankTest {
 		tank.GetComponent<tankcontrol>().enabled = false;
 		var learning = tank.AddComponent<tankcontrolToutchLearning>();
 		learning.Joystic = tank.GetComponent<tankcontrol>().Joystic;
+		Engine.touches = new[] { new Touch { phase = TouchPhase.Moved, position = new Vector2(50, 90) } };
+		Engine.Frame(0.02f);
 		tankcontrolToutchLearning.speed = 1500;
 		Engine.keys.Add("left shift");
 		Run(0.5f);
