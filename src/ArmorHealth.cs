@@ -25,6 +25,7 @@ public void OnCollisionEnter(Collision hit){
 public void AdjustHealth(float Adjust){
 if(CurHealth<=0)
 {
+return;
 }
 else
 	CurHealth+=Adjust;

@@ -63,6 +63,7 @@ if(hit.gameObject.tag == "T55-Shot"){
 public void AdjustHealth(float Adjust){
 if(CurHealth<1)
 {
+return;
 }
 else
 	CurHealth+=Adjust;

@@ -57,6 +57,8 @@ public class EnemyTankHealth2 : MonoBehaviour {
 	public virtual void AdjustHealth(float Adjust) {
 		if (!(CurHealth < 1)) {
 			CurHealth += Adjust;
+		} else {
+			return;
 		}
 		if (!(CurHealth > 0)) {
 			insta2.enemyTankCount--;

@@ -23,6 +23,8 @@ public class JeepHealth : MonoBehaviour {
 	public virtual void AdjustHealth(float Adjust) {
 		if (!(CurHealth < 1)) {
 			CurHealth += Adjust;
+		} else {
+			return;
 		}
 		// Exact-zero check: the jeep is destroyed only when health lands on 0, as 100 - 100 does.
 		if (CurHealth == 0) {

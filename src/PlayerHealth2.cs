@@ -23,6 +23,8 @@ public class PlayerHealth2 : MonoBehaviour {
 	public virtual void AdjustHealth(float Adjust) {
 		if (!(CurHealth < 1)) {
 			CurHealth += Adjust;
+		} else {
+			return;
 		}
 		if (CurHealth == 0) {
 			Instantiate(Modamara, transform.position, transform.rotation);

@@ -26,8 +26,8 @@ public void OnCollisionEnter(Collision hit) {
 }
 
 public void AdjustHealth(float Adjust){
-	// At 0 health or below, changes are ignored, so a dying tank cannot revive.
-	if(CurHealth<=0){}
+	// At 0 health or below, the hit is ignored, so a dead tank neither revives nor dies again.
+	if(CurHealth<=0){return;}
 	else CurHealth+=Adjust;
 	if(CurHealth <= 0){
 	Instantiate(Modamara, transform.position, transform.rotation);
