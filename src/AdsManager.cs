@@ -15,16 +15,16 @@ public class AdsManager : MonoBehaviour
         // the tag check stops duplicates on later loads.
         if (!GameObject.FindGameObjectWithTag("IntAds"))
         {
-            GameObject val = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)(object)IntAds, ((Component)this).transform.position, Quaternion.identity);
-            ((UnityEngine.Object)val).name = ((UnityEngine.Object)IntAds).name;
-            UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)(object)val);
+            GameObject ads = UnityEngine.Object.Instantiate(IntAds, transform.position, Quaternion.identity);
+            ads.name = IntAds.name;
+            UnityEngine.Object.DontDestroyOnLoad(ads);
         }
 
         if (!GameObject.FindGameObjectWithTag("IntAdsVideo"))
         {
-            GameObject val2 = (GameObject)UnityEngine.Object.Instantiate((UnityEngine.Object)(object)IntAdsVideo, ((Component)this).transform.position, Quaternion.identity);
-            ((UnityEngine.Object)val2).name = ((UnityEngine.Object)IntAdsVideo).name;
-            UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)(object)val2);
+            GameObject videoAds = UnityEngine.Object.Instantiate(IntAdsVideo, transform.position, Quaternion.identity);
+            videoAds.name = IntAdsVideo.name;
+            UnityEngine.Object.DontDestroyOnLoad(videoAds);
         }
     }
 

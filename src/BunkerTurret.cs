@@ -39,8 +39,8 @@ public class BunkerTurret : MonoBehaviour
         shootable();
         if (tankInRange)
         {
-            Quaternion a = Quaternion.LookRotation(((Component)myTank).transform.position - ((Component)this).transform.position);
-            ((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, a, (float)10 * Time.deltaTime * ta25eer);
+            Quaternion towardTank = Quaternion.LookRotation(myTank.position - transform.position);
+            transform.rotation = Quaternion.Slerp(transform.rotation, towardTank, 10 * Time.deltaTime * ta25eer);
             shotTime = (int)Time.time;
             // Firing is allowed only in odd whole seconds of game time.
             reloaded = System.Convert.ToInt32(shotTime % 2);
@@ -60,12 +60,8 @@ public class BunkerTurret : MonoBehaviour
 
     public virtual void shootable()
     {
-        float x = ((Component)this).transform.position.x;
-        float z = ((Component)this).transform.position.z;
-        float x2 = ((Component)myTank).transform.position.x;
-        float z2 = ((Component)myTank).transform.position.z;
-        chkdistX = (int)(x2 - x);
-        chkdistZ = (int)(z2 - z);
+        chkdistX = (int)(myTank.position.x - transform.position.x);
+        chkdistZ = (int)(myTank.position.z - transform.position.z);
         // The range is a square box with sides under 59 units in x and z, not a circle; height is
         // ignored.
         if (chkdistX < 59 && chkdistZ < 59 && chkdistX > -59 && chkdistZ > -59)
@@ -80,14 +76,14 @@ public class BunkerTurret : MonoBehaviour
 
     public virtual void AttackTank(object shotTime)
     {
-        if ((bool)myTank && tankInRange)
+        if (myTank && tankInRange)
         {
             // entazer holds the second of the last shot, so at most one shell leaves per second.
             if (!RuntimeServices.EqualityOperator(shotTime, entazer))
             {
                 // Needs a child named "madfa3" and a prefab with a Rigidbody, or this line throws.
-                Transform val = UnityEngine.Object.Instantiate(qazifaPrefab, ((Component)((Component)((Component)this).transform.Find("madfa3")).transform).transform.position, Quaternion.identity);
-                ((Rigidbody)((Component)val).GetComponent(typeof(Rigidbody))).AddRelativeForce(((Component)this).transform.forward * (float)qwatdaf3);
+                Transform shell = UnityEngine.Object.Instantiate(qazifaPrefab, transform.Find("madfa3").position, Quaternion.identity);
+                shell.GetComponent<Rigidbody>().AddRelativeForce(transform.forward * qwatdaf3);
                 entazer = RuntimeServices.UnboxInt32(shotTime);
             }
         }

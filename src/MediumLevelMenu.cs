@@ -71,14 +71,13 @@ public class MediumLevelMenu : MonoBehaviour
         // another load.
         if (windowOpen)
         {
-            bool num = GUI.Button(new Rect(left * (float)Screen.width, top * (float)Screen.height, width * (float)Screen.width, height * (float)Screen.height), JungleBtnTexture);
-            if (num)
+            if (GUI.Button(new Rect(left * Screen.width, top * Screen.height, width * Screen.width, height * Screen.height), JungleBtnTexture))
             {
-                ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+                GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
                 Loading.SetActive(true);
                 // Fourteen seconds pass while the loading object shows before the ad and the scene
                 // load.
-                Invoke("GoMedJungle", (float)14);
+                Invoke("GoMedJungle", 14);
                 windowOpen = false;
                 windowOpen2 = false;
                 AudioListener.volume = 0.4f;
@@ -87,12 +86,11 @@ public class MediumLevelMenu : MonoBehaviour
             // Checked again so the other buttons vanish in the same frame as a map click.
             if (windowOpen)
             {
-                bool num2 = GUI.Button(new Rect(left1 * (float)Screen.width, top1 * (float)Screen.height, width1 * (float)Screen.width, height1 * (float)Screen.height), SnowBtnTexture);
-                if (num2)
+                if (GUI.Button(new Rect(left1 * Screen.width, top1 * Screen.height, width1 * Screen.width, height1 * Screen.height), SnowBtnTexture))
                 {
-                    ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+                    GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
                     Loading.SetActive(true);
-                    Invoke("GoMedSnow", (float)14);
+                    Invoke("GoMedSnow", 14);
                     windowOpen = false;
                     windowOpen2 = false;
                     AudioListener.volume = 0.4f;
@@ -100,12 +98,11 @@ public class MediumLevelMenu : MonoBehaviour
 
                 if (windowOpen)
                 {
-                    bool num3 = GUI.Button(new Rect(left2 * (float)Screen.width, top2 * (float)Screen.height, width2 * (float)Screen.width, height2 * (float)Screen.height), DesrtBtnTexture);
-                    if (num3)
+                    if (GUI.Button(new Rect(left2 * Screen.width, top2 * Screen.height, width2 * Screen.width, height2 * Screen.height), DesrtBtnTexture))
                     {
-                        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+                        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
                         Loading.SetActive(true);
-                        Invoke("GoMedDesert", (float)14);
+                        Invoke("GoMedDesert", 14);
                         windowOpen = false;
                         windowOpen2 = false;
                         AudioListener.volume = 0.4f;
@@ -116,11 +113,10 @@ public class MediumLevelMenu : MonoBehaviour
                 // picked.
                 if (windowOpen2)
                 {
-                    bool num3 = GUI.Button(new Rect(left3 * (float)Screen.width, top3 * (float)Screen.height, width3 * (float)Screen.width, height3 * (float)Screen.height), BackBtnTexture);
-                    if (num3)
+                    if (GUI.Button(new Rect(left3 * Screen.width, top3 * Screen.height, width3 * Screen.width, height3 * Screen.height), BackBtnTexture))
                     {
-                        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
-                        Invoke("BackBtn", (float)0.4);
+                        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
+                        Invoke("BackBtn", 0.4f);
                         windowOpen2 = false;
                     }
                 }

@@ -12,9 +12,9 @@ public class Missionscomplete : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnTriggerEnter(Collider hit)
     {
-        if (((Component)hit).gameObject.tag == "winpoint")
+        if (hit.gameObject.tag == "winpoint")
         {
-            yield return (object)new WaitForSeconds((float)1);
+            yield return new WaitForSeconds(1);
             Application.LoadLevel("moh-batter");
         }
     }

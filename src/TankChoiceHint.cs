@@ -61,7 +61,7 @@ public class TankChoiceHint : MonoBehaviour
     public virtual void OnMouseDown()
     {
         Instruction.SetActive(true);
-        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
     }
 
     public virtual void Main()

@@ -35,8 +35,7 @@ public class createtanks : MonoBehaviour
     {
         // inporssec allows only one pending Create at a time, so the spawner adds at most one tank
         // every "time" seconds.
-        bool flag = tanksCount < maxCount && !inporssec;
-        if (flag)
+        if (tanksCount < maxCount && !inporssec)
         {
             Invoke("Create", time);
             inporssec = true;
@@ -54,11 +53,9 @@ public class createtanks : MonoBehaviour
         inporssec = false;
         // Random point within 200 units of the spawner; its height is then reset to the spawner's
         // own y, so tanks land on its plane.
-        Vector3 val = ((Component)this).transform.position + UnityEngine.Random.insideUnitSphere * (float)200;
-        float x = val.x;
-        Vector3 position = ((Component)this).transform.position;
-        val = new Vector3(x, position.y, val.z);
-        UnityEngine.Object.Instantiate((UnityEngine.Object)(object)tank, val, Quaternion.identity);
+        Vector3 position = transform.position + UnityEngine.Random.insideUnitSphere * 200;
+        position = new Vector3(position.x, transform.position.y, position.z);
+        UnityEngine.Object.Instantiate(tank, position, Quaternion.identity);
     }
 
     public virtual void Main()

@@ -9,7 +9,7 @@ public class exitGame : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
         // The 0.4 second delay lets the click sound start before the application quits.
         Invoke("QUITFN", 0.4f);
     }

@@ -11,7 +11,7 @@ public class goEasy : MonoBehaviour
     {
         // The 0.4 second delay lets the click sound start before the scene is replaced.
         Invoke("GoLevel", 0.4f);
-        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
     }
 
     public virtual void GoLevel()

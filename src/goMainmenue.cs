@@ -32,8 +32,8 @@ public class goMainmenue : MonoBehaviour
         LoadingBar.SetActive(true);
         // Invoke waits in scaled time, which is why timeScale is forced to 1 before this delay can
         // run out.
-        Invoke("GoLevel", (float)2);
-        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+        Invoke("GoLevel", 2);
+        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
     }
 
     public virtual void GoLevel()

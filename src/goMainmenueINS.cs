@@ -9,7 +9,7 @@ public class goMainmenueINS : MonoBehaviour
     {
         // Invoke uses scaled time, so without this the load would never fire while the game is
         // paused.
-        Time.timeScale = (float)1;
+        Time.timeScale = 1;
         Invoke("GoLevel", 0.4f);
     }
 

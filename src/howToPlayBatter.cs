@@ -11,7 +11,7 @@ public class howToPlayBatter : MonoBehaviour
 
     public virtual void OnMouseDown()
     {
-        ((AudioSource)GetComponent(typeof(AudioSource))).PlayOneShot(click, 1.0f);
+        GetComponent<AudioSource>().PlayOneShot(click, 1.0f);
         // The panel opens 0.4 seconds after the click sound starts.
         Invoke("InstructionFN", 0.4f);
     }

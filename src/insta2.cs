@@ -27,8 +27,8 @@ public class insta2 : MonoBehaviour
 
     public virtual void Start()
     {
-        // The first spawn comes instDelay seconds after start, then the method reschedules itself.
-        Invoke("CreateEnemy", (float)instaEvery);
+        // The first spawn comes instaEvery seconds after start, then the method reschedules itself.
+        Invoke("CreateEnemy", instaEvery);
     }
 
     public virtual void CreateEnemy()
@@ -37,19 +37,18 @@ public class insta2 : MonoBehaviour
         {
             for (int i = 0; i < 1; i++)
             {
-                bool flag = enemyTankCount < LimitedCount;
-                if (flag)
+                if (enemyTankCount < LimitedCount)
                 {
                     // Random.Range with ints excludes 4, so positions needs at least 4 entries and
                     // only the first 4 are ever used.
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)enemyTank, ((Component)positions[UnityEngine.Random.Range(0, 4)]).transform.position, Quaternion.identity);
+                    UnityEngine.Object.Instantiate(enemyTank, positions[UnityEngine.Random.Range(0, 4)].position, Quaternion.identity);
                     enemyTankCount++;
                 }
             }
 
             // Rescheduled even when the limit has been reached, so spawning resumes if the count
             // later drops.
-            Invoke("CreateEnemy", (float)instaEvery);
+            Invoke("CreateEnemy", instaEvery);
         }
     }
 

@@ -21,9 +21,9 @@ public class instaHealth : MonoBehaviour
     {
         while (true)
         {
-            yield return (object)new WaitForSeconds((float)timeDelay);
-            UnityEngine.Object.Instantiate(prefab, ((Component)this).transform.position, ((Component)this).transform.rotation);
-            UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+            yield return new WaitForSeconds(timeDelay);
+            UnityEngine.Object.Instantiate(prefab, transform.position, transform.rotation);
+            UnityEngine.Object.Destroy(gameObject);
         }
     }
 
