@@ -15,7 +15,7 @@ public class ForwardMover : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Moves along local Z at speed units per second; 0.1 covers 1 unit in 10 s.
-		this.transform.Translate((float) 0, (float) 0, ((float) 1) * UnityEngine.Time.deltaTime * this.speed);
+		this.transform.Translate(0, 0, UnityEngine.Time.deltaTime * this.speed);
 	}
 
 	public virtual void Main()

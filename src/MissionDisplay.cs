@@ -18,7 +18,7 @@ public class MissionDisplay : UnityEngine.MonoBehaviour
 	{
 		// The rectangle uses fixed pixel coordinates, so placement does not scale with screen
 		// resolution.
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float) 330, (float) 550, (float) 300, (float) 30), mission.ToString());
+		UnityEngine.GUI.Label(new UnityEngine.Rect(330, 550, 300, 30), mission);
 	}
 
 	public virtual void Main()

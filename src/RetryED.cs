@@ -26,7 +26,7 @@ public class RetryED : UnityEngine.MonoBehaviour
 		// Once set, this is reapplied every frame, so time stays at 1 through the ad and until the
 		// scene loads.
 		if (this.TimeScale) {
-			UnityEngine.Time.timeScale = (float) 1;
+			UnityEngine.Time.timeScale = 1;
 		}
 	}
 
@@ -37,10 +37,10 @@ public class RetryED : UnityEngine.MonoBehaviour
 		if (this.IntAds) {
 			this.IntAds.SendMessage("ShowInterstitial");
 		}
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.click);
 		// The 5 s wait is scaled time, which only advances because TimeScale forces timeScale to
 		// 1.
-		this.Invoke("GoLevel", (float) 5);
+		this.Invoke("GoLevel", 5);
 	}
 
 	public virtual void GoLevel()

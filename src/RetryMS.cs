@@ -24,7 +24,7 @@ public class RetryMS : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		if (this.TimeScale) {
-			UnityEngine.Time.timeScale = (float) 1;
+			UnityEngine.Time.timeScale = 1;
 		}
 	}
 
@@ -37,9 +37,9 @@ public class RetryMS : UnityEngine.MonoBehaviour
 		if (this.IntAdsVideo) {
 			this.IntAdsVideo.SendMessage("ShowInterstitial");
 		}
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.click);
 		// The 5 s wait is scaled time, which advances because timeScale is forced to 1.
-		this.Invoke("GoLevel", (float) 5);
+		this.Invoke("GoLevel", 5);
 	}
 
 	public virtual void GoLevel()

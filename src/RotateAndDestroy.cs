@@ -10,10 +10,10 @@ public class RotateAndDestroy : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		this.transform.Rotate((float) 0, UnityEngine.Time.deltaTime * (float) this.rotateSpeed, (float) 0);
+		this.transform.Rotate(0, UnityEngine.Time.deltaTime * this.rotateSpeed, 0);
 		// A new Invoke is queued every frame; the one from the first frame destroys the object 7 s
 		// in.
-		this.Invoke("DESTROY", (float) 7);
+		this.Invoke("DESTROY", 7);
 	}
 
 	public virtual void DESTROY()

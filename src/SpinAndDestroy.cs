@@ -11,7 +11,7 @@ public class SpinAndDestroy : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Turns 50 degrees per second about Y, independent of frame rate.
-		this.transform.Rotate((float) 0, UnityEngine.Time.deltaTime * (float) this.rotateSpeed, (float) 0);
+		this.transform.Rotate(0, UnityEngine.Time.deltaTime * this.rotateSpeed, 0);
 	}
 
 	public virtual void DESTROY()
@@ -23,6 +23,6 @@ public class SpinAndDestroy : UnityEngine.MonoBehaviour
 	{
 		// The 15 s self-destroy is scheduled only when Main is called; Unity never calls Main on
 		// its own.
-		this.Invoke("DESTROY", (float) 15);
+		this.Invoke("DESTROY", 15);
 	}
 }

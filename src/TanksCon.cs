@@ -9,7 +9,7 @@ public class TanksCon : UnityEngine.MonoBehaviour
 	/// Static, so it keeps its value between scene loads; RightArrow advances it.
 	/// </summary>
 	[System.NonSerialized]
-	public static int Index = (int) 0;
+	public static int Index = 0;
 
 	public TanksCon()
 	{

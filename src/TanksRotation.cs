@@ -11,7 +11,7 @@ public class TanksRotation : UnityEngine.MonoBehaviour
 	public virtual void Update()
 	{
 		// Spins 50 degrees per second about local Y, independent of frame rate.
-		this.transform.Rotate((float) 0, UnityEngine.Time.deltaTime * (float) this.rotateSpeed, (float) 0);
+		this.transform.Rotate(0, UnityEngine.Time.deltaTime * this.rotateSpeed, 0);
 	}
 
 	public virtual void Main()

@@ -15,14 +15,14 @@ public class TimerInsta : UnityEngine.MonoBehaviour
 	{
 		this.Timer += UnityEngine.Time.deltaTime;
 		// Spawns one enemy each time 5 s of scaled time has built up.
-		if (!(((float) this.Timer) < 5)) {
+		if (!(this.Timer < 5)) {
 			this.Esna3();
 			this.Timer = 0;
 		}
 		// Once the count reaches 5, a reset is queued every frame until the first one lands 30 s
 		// later; spawning itself never stops.
 		if (this.enemyTankcount >= 5)
-			this.Invoke("ResetEnemyCount", (float) 30);
+			this.Invoke("ResetEnemyCount", 30);
 	}
 
 	public virtual void Esna3()

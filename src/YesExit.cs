@@ -9,7 +9,7 @@ public class YesExit : UnityEngine.MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.click);
 		// Quit runs 0.25 s later in scaled time, so it never fires while timeScale is 0.
 		this.Invoke("Quit", 0.25f);
 	}

@@ -12,7 +12,7 @@ public class random : UnityEngine.MonoBehaviour
 		// Each Fire1 press spawns one prefab picked uniformly from trash; the int Range excludes
 		// trash.Length as its upper bound.
 		if (UnityEngine.Input.GetButtonDown("Fire1"))
-			UnityEngine.Object.Instantiate((UnityEngine.Object) trash[UnityEngine.Random.Range(0, trash.Length)], this.transform.position, this.transform.rotation);
+			UnityEngine.Object.Instantiate(trash[UnityEngine.Random.Range(0, trash.Length)], this.transform.position, this.transform.rotation);
 	}
 
 	public virtual void Main()

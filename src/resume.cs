@@ -19,11 +19,11 @@ public class resume : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		UnityEngine.Time.timeScale = (float) 1;
+		UnityEngine.Time.timeScale = 1;
 		this.pauseMenu.SetActive(false);
-		((Easytankhealth) this.dababaty.GetComponent(typeof(Easytankhealth))).enabled = true;
-		((tankcontrol) this.dababaty.GetComponent(typeof(tankcontrol))).enabled = true;
-		((mytankattack) this.dababaty.GetComponent(typeof(mytankattack))).enabled = true;
+		this.dababaty.GetComponent<Easytankhealth>().enabled = true;
+		this.dababaty.GetComponent<tankcontrol>().enabled = true;
+		this.dababaty.GetComponent<mytankattack>().enabled = true;
 	}
 
 	public virtual void Main()

@@ -36,9 +36,9 @@ public class resumeHard : UnityEngine.MonoBehaviour
 	{
 		// Time is restored before the Invoke because Invoke runs on scaled time and would never
 		// fire at timeScale 0.
-		UnityEngine.Time.timeScale = (float) 1;
+		UnityEngine.Time.timeScale = 1;
 		this.Invoke("ResumeFn", 0.4f);
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.click);
 	}
 
 	/// <summary>
@@ -50,10 +50,10 @@ public class resumeHard : UnityEngine.MonoBehaviour
 		this.Radar.SetActive(true);
 		this.Plan.SetActive(true);
 		this.pauseMenu.SetActive(false);
-		((hardTtankhealth) this.dababaty.GetComponent(typeof(hardTtankhealth))).enabled = true;
-		((tankcontrol) this.dababaty.GetComponent(typeof(tankcontrol))).enabled = true;
-		((mytankattack) this.dababaty.GetComponent(typeof(mytankattack))).enabled = true;
-		((hardMyScore) this.dababaty.GetComponent(typeof(hardMyScore))).enabled = true;
+		this.dababaty.GetComponent<hardTtankhealth>().enabled = true;
+		this.dababaty.GetComponent<tankcontrol>().enabled = true;
+		this.dababaty.GetComponent<mytankattack>().enabled = true;
+		this.dababaty.GetComponent<hardMyScore>().enabled = true;
 	}
 
 	public virtual void Main()

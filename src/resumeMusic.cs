@@ -12,7 +12,7 @@ public class resumeMusic : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.click);
+		this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.click);
 	}
 
 	public virtual void Main()

@@ -16,9 +16,9 @@ public class shootBTN : UnityEngine.MonoBehaviour
 		// Tints red while mouse button 0 or the primary touch is held anywhere on screen, not only
 		// over this texture.
 		if (UnityEngine.Input.GetMouseButton(0))
-			((UnityEngine.GUITexture) this.GetComponent(typeof(UnityEngine.GUITexture))).color = UnityEngine.Color.red;
+			this.GetComponent<UnityEngine.GUITexture>().color = UnityEngine.Color.red;
 		else
-			((UnityEngine.GUITexture) this.GetComponent(typeof(UnityEngine.GUITexture))).color = UnityEngine.Color.gray;
+			this.GetComponent<UnityEngine.GUITexture>().color = UnityEngine.Color.gray;
 	}
 
 	public virtual void Main()

@@ -44,8 +44,8 @@ public class tankcontrolToutchLearning : UnityEngine.MonoBehaviour
 		this.max_min();
 		var inputY = this.Joystic.position.y * tankcontrolToutchLearning.speed;
 		var inputX = this.Joystic.position.x * this.dawaran;
-		((UnityEngine.Rigidbody) this.GetComponent(typeof(UnityEngine.Rigidbody))).AddRelativeForce((float) 0, (float) 0, inputY);
-		this.transform.Rotate((float) 0, inputX, (float) 0);
+		this.GetComponent<UnityEngine.Rigidbody>().AddRelativeForce(0, 0, inputY);
+		this.transform.Rotate(0, inputX, 0);
 		if ((UnityEngine.Input.GetKey(UnityEngine.KeyCode.LeftShift) || UnityEngine.Input.GetKey(UnityEngine.KeyCode.RightShift)) && inputY != 0)
 			tankcontrolToutchLearning.speed += 800 * UnityEngine.Time.deltaTime;
 		else

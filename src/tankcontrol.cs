@@ -27,7 +27,7 @@ public class tankcontrol : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		((UnityEngine.Rigidbody) this.GetComponent(typeof(UnityEngine.Rigidbody))).mass = (float) 30;
+		this.GetComponent<UnityEngine.Rigidbody>().mass = 30;
 		this.Loading.SetActive(false);
 	}
 
@@ -39,8 +39,8 @@ public class tankcontrol : UnityEngine.MonoBehaviour
 		// Full stick gives speed force per second; for example 0.5 * 52000 * 0.02 s gives 520 per
 		// frame.
 		var inputX = this.Joystic.position.x * this.dawaran;
-		((UnityEngine.Rigidbody) this.GetComponent(typeof(UnityEngine.Rigidbody))).AddRelativeForce((float) 0, (float) 0, inputY * UnityEngine.Time.deltaTime);
-		this.transform.Rotate((float) 0, inputX * UnityEngine.Time.deltaTime, (float) 0);
+		this.GetComponent<UnityEngine.Rigidbody>().AddRelativeForce(0, 0, inputY * UnityEngine.Time.deltaTime);
+		this.transform.Rotate(0, inputX * UnityEngine.Time.deltaTime, 0);
 	}
 
 	public virtual void max_min()
