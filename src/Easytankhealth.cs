@@ -33,10 +33,10 @@ radar.SetActive(true);
 
 // Health here is a slider from 0 to 1, not the 100 point scale used by the other scripts.
 HealthBar.value=1;
-(dababaty.GetComponent(typeof(tankcontrol)) as tankcontrol).enabled=true;
-(dababaty.GetComponent(typeof(mytankattack)) as mytankattack).enabled=true;
-(dababaty.GetComponent(typeof(EasymyScore)) as EasymyScore).enabled=true;
-(dababaty.GetComponent(typeof(Easytankhealth)) as Easytankhealth).enabled=true;
+dababaty.GetComponent<tankcontrol>().enabled=true;
+dababaty.GetComponent<mytankattack>().enabled=true;
+dababaty.GetComponent<EasymyScore>().enabled=true;
+dababaty.GetComponent<Easytankhealth>().enabled=true;
 // Static counters persist across scene loads, so they are reset at level start.
 insta.enemyTankCount=0;
 EasymyScore.myScore=0;
@@ -103,10 +103,10 @@ radar.SetActive(false);
 GetComponent<Collider>().isTrigger=true;
 // A timeScale of 0 pauses the game and must be reset before the next level plays.
 Time.timeScale=0;
-(dababaty.GetComponent(typeof(tankcontrol)) as tankcontrol).enabled=false;
-(dababaty.GetComponent(typeof(mytankattack)) as mytankattack).enabled=false;
-(dababaty.GetComponent(typeof(EasymyScore)) as EasymyScore).enabled=false;
-(dababaty.GetComponent(typeof(Easytankhealth)) as Easytankhealth).enabled=false;
+dababaty.GetComponent<tankcontrol>().enabled=false;
+dababaty.GetComponent<mytankattack>().enabled=false;
+dababaty.GetComponent<EasymyScore>().enabled=false;
+dababaty.GetComponent<Easytankhealth>().enabled=false;
 showScore();
 // The best score is shared across difficulties under the single key "score".
 if(PlayerPrefs.GetInt("score")<EasymyScore.myScore){

@@ -13,7 +13,7 @@ public class LoadingFirst : MonoBehaviour {
 	public virtual void Update() {
 		// Queued on every frame, so HideLoading first runs about 8 seconds after the first frame
 		// and then keeps repeating.
-		Invoke("HideLoading", (float) 8);
+		Invoke("HideLoading", 8);
 	}
 	public virtual void HideLoading() {
 		LoadingScreen.SetActive(false);

@@ -13,7 +13,7 @@ public class MainMusic : MonoBehaviour {
 	/// </summary>
 	public virtual void Awake() {
 		if (AudioBegin) {
-			((AudioSource) GetComponent(typeof(AudioSource))).Play();
+			GetComponent<AudioSource>().Play();
 			DontDestroyOnLoad(gameObject);
 			AudioBegin = false;
 		}
@@ -21,13 +21,13 @@ public class MainMusic : MonoBehaviour {
 	public virtual void Update() {
 		// Scenes with build index 0 to 5 play at 0.65. Every later scene drops to 0.07.
 		if (Application.loadedLevel == 0 || Application.loadedLevel == 1 || Application.loadedLevel == 2 || Application.loadedLevel == 3 || Application.loadedLevel == 4 || Application.loadedLevel == 5) {
-			((AudioSource) GetComponent(typeof(AudioSource))).volume = 0.65F;
+			GetComponent<AudioSource>().volume = 0.65F;
 		} else {
-			((AudioSource) GetComponent(typeof(AudioSource))).volume = 0.07F;
+			GetComponent<AudioSource>().volume = 0.07F;
 		}
 		// Checked every frame, so Stop is called again for as long as AudioStop stays set.
 		if (AudioStop) {
-			((AudioSource) GetComponent(typeof(AudioSource))).Stop();
+			GetComponent<AudioSource>().Stop();
 		}
 	}
 	public virtual void Main() {

@@ -155,18 +155,15 @@ public class NextTank : MonoBehaviour
 	//Load Tank   
 	public virtual void loadTank (GameObject TankPrefab){
 		Tank = Instantiate(TankPrefab,
-		                   new Vector3(transform.localPosition.x,transform.localPosition.y,transform.localPosition.z),
-		                   transform.rotation) as GameObject;
+		                   transform.localPosition,
+		                   transform.rotation);
 		Tank.transform.parent = transform;
 		Tank.transform.localPosition = TankPrefab.transform.localPosition;
 		Tank.transform.localRotation = TankPrefab.transform.localRotation;
 		
-		float setalpha1 = 0.71f;
-		Vector3 vector7 = Tank.transform.localPosition;
-		float y;
-		vector7.y = y = setalpha1;
-		Vector3 z;
-		Tank.transform.localPosition = z = vector7;
+		Vector3 localPosition = Tank.transform.localPosition;
+		localPosition.y = 0.71f;
+		Tank.transform.localPosition = localPosition;
 		
 	}
 	

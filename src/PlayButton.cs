@@ -10,10 +10,10 @@ public class PlayButton : MonoBehaviour {
 	/// Mouse events need a Collider on this object. Hover tints it red, and leaving restores white.
 	/// </summary>
 	public virtual void OnMouseEnter() {
-		((Renderer) GetComponent(typeof(Renderer))).material.color = Color.red;
+		GetComponent<Renderer>().material.color = Color.red;
 	}
 	public virtual void OnMouseExit() {
-		((Renderer) GetComponent(typeof(Renderer))).material.color = Color.white;
+		GetComponent<Renderer>().material.color = Color.white;
 	}
 	public virtual void OnMouseUp() {
 		if (quitBtn) {

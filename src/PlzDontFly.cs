@@ -7,12 +7,9 @@ void  Update (){
 	// Mass 30 marks the tank as below the height limit, and there the x component of the rotation
 	// is zeroed each frame.
 	if((transform.rotation.x >= -2) && (GetComponent<Rigidbody>().mass == 30)){
-		int setalpha1 = 0;
-		Quaternion vector7 = transform.rotation;
-		float y;
-		vector7.x = y = setalpha1;
-		Quaternion z;
-		transform.rotation = z = vector7;
+		Quaternion rotation = transform.rotation;
+		rotation.x = 0;
+		transform.rotation = rotation;
 	}
 	
 	// Above height 31.4 the mass is raised to 69, which also turns off the rotation reset.

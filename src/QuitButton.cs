@@ -7,10 +7,10 @@ public class QuitButton : MonoBehaviour {
 	public virtual void update() {
 	}
 	public virtual void OnMouseEnter() {
-		((Renderer) GetComponent(typeof(Renderer))).material.color = Color.red;
+		GetComponent<Renderer>().material.color = Color.red;
 	}
 	public virtual void OnMouseExit() {
-		((Renderer) GetComponent(typeof(Renderer))).material.color = Color.white;
+		GetComponent<Renderer>().material.color = Color.white;
 	}
 	public virtual void OnMouseUp() {
 		// This has no effect in the Unity editor. Only a built player closes.

@@ -18,7 +18,7 @@ public class insta : MonoBehaviour {
 		if (enemyTankCount >= enemyTankLimit) {
 			CancelInvoke("Esna3");
 			if (enemyTankCount <= 1) {
-				InvokeRepeating("Esna3", (float) instaEvery, (float) timeDelay);
+				InvokeRepeating("Esna3", instaEvery, timeDelay);
 			}
 		}
 	}
@@ -28,6 +28,6 @@ public class insta : MonoBehaviour {
 	}
 	public virtual void Main() {
 		// The first spawn comes after 9 seconds, then one every timeDelay seconds (3 by default).
-		InvokeRepeating("Esna3", (float) 9, (float) timeDelay);
+		InvokeRepeating("Esna3", 9, timeDelay);
 	}
 }

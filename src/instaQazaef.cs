@@ -21,7 +21,7 @@ public class instaQazaef : MonoBehaviour {
 				QazaefCount--;
 			}
 			if (QazaefCount <= 1) {
-				InvokeRepeating("Esna3", (float) instaEvery, (float) timeDelay);
+				InvokeRepeating("Esna3", instaEvery, timeDelay);
 			}
 		}
 	}
@@ -32,6 +32,6 @@ public class instaQazaef : MonoBehaviour {
 	public virtual void Main() {
 		// The first spawn comes after 20 seconds, then one every timeDelay seconds (20 by
 		// default).
-		InvokeRepeating("Esna3", (float) 20, (float) timeDelay);
+		InvokeRepeating("Esna3", 20, timeDelay);
 	}
 }

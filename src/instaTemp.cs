@@ -18,7 +18,7 @@ public class instaTemp : MonoBehaviour {
 		if (enemyTankCount >= enemyTankLimit) {
 			CancelInvoke("Esna3");
 			if (enemyTankCount <= 1) {
-				InvokeRepeating("Esna3", (float) instaEvery, (float) timeDelay);
+				InvokeRepeating("Esna3", instaEvery, timeDelay);
 			}
 		}
 	}
@@ -31,6 +31,6 @@ public class instaTemp : MonoBehaviour {
 		Destroy(gameObject);
 	}
 	public virtual void Main() {
-		InvokeRepeating("Esna3", (float) 9, (float) timeDelay);
+		InvokeRepeating("Esna3", 9, timeDelay);
 	}
 }

@@ -38,10 +38,10 @@ public class mediumTankhealth : MonoBehaviour {
 		radar.SetActive(true);
 		Plan.SetActive(true);
 		HealthBar.value = 1;
-		((tankcontrol) dababaty.GetComponent(typeof(tankcontrol))).enabled = true;
-		((mytankattack) dababaty.GetComponent(typeof(mytankattack))).enabled = true;
-		((mediumMyScore) dababaty.GetComponent(typeof(mediumMyScore))).enabled = true;
-		((mediumTankhealth) dababaty.GetComponent(typeof(mediumTankhealth))).enabled = true;
+		dababaty.GetComponent<tankcontrol>().enabled = true;
+		dababaty.GetComponent<mytankattack>().enabled = true;
+		dababaty.GetComponent<mediumMyScore>().enabled = true;
+		dababaty.GetComponent<mediumTankhealth>().enabled = true;
 		// Clears the shared spawn count and score so that each round starts from zero.
 		insta.enemyTankCount = 0;
 		mediumMyScore.myScore = 0;
@@ -100,14 +100,14 @@ public class mediumTankhealth : MonoBehaviour {
 	public virtual void TimeZeroAndScore() {
 		Plan.SetActive(false);
 		radar.SetActive(false);
-		((Collider) GetComponent(typeof(Collider))).isTrigger = true;
+		GetComponent<Collider>().isTrigger = true;
 		// Stopping scaled time also halts Invoke timers and FixedUpdate, which freezes the score
 		// text.
 		Time.timeScale = 0;
-		((tankcontrol) dababaty.GetComponent(typeof(tankcontrol))).enabled = false;
-		((mytankattack) dababaty.GetComponent(typeof(mytankattack))).enabled = false;
-		((mediumMyScore) dababaty.GetComponent(typeof(mediumMyScore))).enabled = false;
-		((mediumTankhealth) dababaty.GetComponent(typeof(mediumTankhealth))).enabled = false;
+		dababaty.GetComponent<tankcontrol>().enabled = false;
+		dababaty.GetComponent<mytankattack>().enabled = false;
+		dababaty.GetComponent<mediumMyScore>().enabled = false;
+		dababaty.GetComponent<mediumTankhealth>().enabled = false;
 		showScore();
 		if (PlayerPrefs.GetInt("Mscore") < mediumMyScore.myScore) {
 			PlayerPrefs.SetInt("Mscore", mediumMyScore.myScore);

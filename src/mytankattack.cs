@@ -120,12 +120,9 @@ public class mytankattack : MonoBehaviour
 	public virtual void  Esla5 (){
 		GetComponent<AudioSource>().PlayOneShot(QazifaSound);// play sound
 		// Pushes the launch button texture to z = -0.12, moving its draw depth after a launch.
-		float setalpha1 = -0.12f;
-		Vector3 vector7 = shootTexture.transform.position;
-		float y;
-		vector7.z = y = setalpha1;
-		Vector3 z;
-		shootTexture.transform.position = z = vector7;
+		Vector3 position = shootTexture.transform.position;
+		position.z = -0.12f;
+		shootTexture.transform.position = position;
 		Instantiate(madfa3Eexp,transform.Find("madfa3yExp").transform.position,Quaternion.identity);
 		Transform dababaEsla = Instantiate(qazifaty,transform.Find("madfa3y").transform.position,Quaternion.identity);
 		dababaEsla.GetComponent<Rigidbody>().AddRelativeForce(transform.forward * MissileForce);
