@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -43,8 +42,8 @@ public class BunkerTurret : MonoBehaviour
             transform.rotation = Quaternion.Slerp(transform.rotation, towardTank, 10 * Time.deltaTime * ta25eer);
             shotTime = (int)Time.time;
             // Firing is allowed only in odd whole seconds of game time.
-            reloaded = System.Convert.ToInt32(shotTime % 2);
-            if (RuntimeServices.ToBool(reloaded))
+            reloaded = shotTime % 2;
+            if ((int)reloaded != 0)
             {
                 AttackTank(shotTime);
 
@@ -79,12 +78,12 @@ public class BunkerTurret : MonoBehaviour
         if (myTank && tankInRange)
         {
             // entazer holds the second of the last shot, so at most one shell leaves per second.
-            if (!RuntimeServices.EqualityOperator(shotTime, entazer))
+            if (!shotTime.Equals(entazer))
             {
                 // Needs a child named "madfa3" and a prefab with a Rigidbody, or this line throws.
                 Transform shell = UnityEngine.Object.Instantiate(qazifaPrefab, transform.Find("madfa3").position, Quaternion.identity);
                 shell.GetComponent<Rigidbody>().AddRelativeForce(transform.forward * qwatdaf3);
-                entazer = RuntimeServices.UnboxInt32(shotTime);
+                entazer = (int)shotTime;
             }
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -31,7 +30,7 @@ public class MedmyScore : MonoBehaviour {
 	}
 	public virtual void TypeMyScore() {
 		// Adding the int to an empty string produces its decimal text.
-		PointsText.text = RuntimeServices.op_Addition(string.Empty, myScore);
+		PointsText.text = "" + myScore;
 	}
 	public virtual void Main() {
 	}

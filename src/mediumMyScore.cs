@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -39,7 +38,7 @@ public class mediumMyScore : MonoBehaviour {
 		TypeMyScore();
 	}
 	public virtual void TypeMyScore() {
-		PointsText.text = RuntimeServices.op_Addition(string.Empty, myScore);
+		PointsText.text = "" + myScore;
 	}
 	public virtual void Main() {
 	}

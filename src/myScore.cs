@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -20,7 +19,7 @@ public class myScore : MonoBehaviour {
 	}
 	public virtual void OnGUI() {
 		// A fixed pixel rectangle at x 740, so the label does not move with screen size.
-		GUI.Label(new Rect(740, 17, 250, 25), RuntimeServices.op_Addition("   : ", Score.ToString()));
+		GUI.Label(new Rect(740, 17, 250, 25), "   : " + Score);
 	}
 	public virtual void Main() {
 	}
