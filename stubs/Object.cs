@@ -110,10 +110,6 @@ namespace UnityEngine {
 			return components.OfType<T>().FirstOrDefault();
 		}
 
-		public Component GetComponent(Type type) {
-			return components.FirstOrDefault(type.IsInstanceOfType);
-		}
-
 		public Component GetComponent(string type) {
 			return components.FirstOrDefault(c => {
 				for (Type t = c.GetType(); t != null; t = t.BaseType)
@@ -172,10 +168,6 @@ namespace UnityEngine {
 
 		public T GetComponent<T>() {
 			return gameObject.GetComponent<T>();
-		}
-
-		public Component GetComponent(Type type) {
-			return gameObject.GetComponent(type);
 		}
 
 		public Component GetComponent(string type) {
