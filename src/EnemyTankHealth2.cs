@@ -63,13 +63,13 @@ public class EnemyTankHealth2 : MonoBehaviour {
 		if (!(CurHealth > 0)) {
 			insta2.enemyTankCount--;
 			Instantiate(Modamara, transform.position, transform.rotation);
-			// The int overload of Range excludes its max. With 3 boxes, a runs from 0 to 7, so a
+			// The int overload of Range excludes its max. With 3 boxes, number runs from 0 to 7, so a
 			// box drops on 3 of 8 kills.
-			int a = UnityEngine.Random.Range(0, boxs.Length + 5);
-			if (a < boxs.Length) {
+			int number = UnityEngine.Random.Range(0, boxs.Length + 5);
+			if (number < boxs.Length) {
 				// The offset is in world space: 1 up and 8 along world Z, whatever way the tank
 				// faces.
-				Instantiate(boxs[a], transform.position + new Vector3(0, 1, 8), transform.rotation);
+				Instantiate(boxs[number], transform.position + new Vector3(0, 1, 8), transform.rotation);
 			}
 			Destroy(gameObject);
 		}
